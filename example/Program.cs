@@ -12,17 +12,23 @@ using UnityEngine;
 namespace Example
 {
     /// <summary>
-    /// Does the scenario host's part: builds the object as its prefab would, creates the wrapper,
-    /// and passes on each command typed on standard input by the first name of a [Variable] or
-    /// [Action], followed by its values.
+    /// Does the scenario host's part: builds two copies of the prefab, spawns one as the server and
+    /// the other as its client, creates the wrapper on the server's copy, and passes on each command
+    /// typed on standard input by the first name of a [Variable] or [Action], followed by its
+    /// values. "destroy server" and "destroy client" destroy a copy, as the engine does.
     /// </summary>
     public static class Program
     {
         public static void Main()
         {
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
-            var gameObject = BuildPrefab("Smoke");
-            var wrapper = new SmokeVFXWrapper(gameObject);
+            var server = BuildPrefab("Server");
+            var client = BuildPrefab("Client");
+            var serverSmoke = server.GetComponent<SmokeVFX>();
+            var clientSmoke = client.GetComponent<SmokeVFX>();
+            server.GetComponent<NetworkObject>().Spawn();
+            client.GetComponent<NetworkObject>().SpawnAsClientOf(server.GetComponent<NetworkObject>());
+            var wrapper = new SmokeVFXWrapper(server);
             var members = typeof(SmokeVFXWrapper).GetMembers()
                 .Select(member => (Member: member, Name: member.GetCustomAttribute<VariableAttribute>()?.Names[0] ?? member.GetCustomAttribute<ActionAttribute>()?.Names[0]))
                 .Where(entry => entry.Name != null)
@@ -34,6 +40,13 @@ namespace Example
                 line = line.Trim();
                 if (line.Length == 0)
                 {
+                    continue;
+                }
+
+                if (line == "destroy server" || line == "destroy client")
+                {
+                    UnityEngine.Object.Destroy(line == "destroy server" ? server : client);
+                    PrintState(serverSmoke, clientSmoke);
                     continue;
                 }
 
@@ -71,7 +84,10 @@ namespace Example
                     continue;
                 }
 
-                PrintState(gameObject.GetComponent<SmokeVFX>());
+                // One physics step, as the engine's loop runs; a destroyed copy has no components
+                // left to take it.
+                server.SendMessage("FixedUpdate");
+                PrintState(serverSmoke, clientSmoke);
             }
         }
 
@@ -91,11 +107,14 @@ namespace Example
             return gameObject;
         }
 
-        private static void PrintState(SmokeVFX smoke)
+        private static void PrintState(SmokeVFX serverSmoke, SmokeVFX clientSmoke)
         {
-            var color = smoke.Color;
-            Console.WriteLine($"playing: {smoke.IsPlaying}, smoke type: {smoke.SmokeVariation}, lifetime: {smoke.Lifetime}, "
-                + $"emission rate: {smoke.EmissionRate}, colour: ({color.r}, {color.g}, {color.b}, {color.a})");
+            foreach (var (copy, smoke) in new[] { ("server", serverSmoke), ("client", clientSmoke) })
+            {
+                var color = smoke.Color;
+                Console.WriteLine($"{copy}: playing: {smoke.IsPlaying}, smoke type: {smoke.SmokeVariation}, lifetime: {smoke.Lifetime}, "
+                    + $"emission rate: {smoke.EmissionRate}, colour: ({color.r}, {color.g}, {color.b}, {color.a})");
+            }
         }
     }
 }

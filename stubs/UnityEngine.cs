@@ -11,6 +11,19 @@ namespace UnityEngine
     public class Object
     {
         public string name { get; set; }
+
+        /// <summary>
+        /// Calls OnDestroy on the object's components, then removes them, so that nothing reaches
+        /// them any more.
+        /// </summary>
+        public static void Destroy(Object obj)
+        {
+            if (obj is GameObject gameObject)
+            {
+                gameObject.SendMessage("OnDestroy");
+                gameObject.Components.Clear();
+            }
+        }
     }
 
     public class GameObject : Object

@@ -130,7 +130,7 @@ namespace Tests
                 Console.SetOut(standardOutput);
             }
 
-            Assert.Contains("smoke type: Big, lifetime: 0, emission rate: 20,", output.ToString());
+            Assert.Contains("client: playing: False, smoke type: Big, lifetime: 0, emission rate: 20,", output.ToString());
             Assert.Contains("unknown command: fly", output.ToString());
         }
 
