@@ -33,9 +33,11 @@ namespace Tests
         }
 
         [Fact]
-        public void SpawningSeedsTheNetworkVariablesFromTheServersEffect()
+        public void SpawningSeedsTheNetworkVariablesFromTheServersEffect_AndTheClientAppliesThem()
         {
             ServerSmoke.Lifetime = 2f;
+            ServerSmoke.EmissionRate = 8f;
+            ServerSmoke.SetColorTint(0f, 0f, 1f, 1f);
             ServerSmoke.SetType(SmokeVFX.SmokeType.Medium);
 
             Spawn();
@@ -43,6 +45,10 @@ namespace Tests
             var clientNetwork = _client.GetComponent<NetworkSmokeVFX>();
             Assert.Equal(2f, clientNetwork.Lifetime.Value);
             Assert.Equal(SmokeVFX.SmokeType.Medium, clientNetwork.SmokeType.Value);
+            Assert.Equal(2f, ClientSmoke.Lifetime);
+            Assert.Equal(8f, ClientSmoke.EmissionRate);
+            Assert.Equal(new Color(0f, 0f, 1f, 1f), ClientSmoke.Color);
+            Assert.Equal(SmokeVFX.SmokeType.Medium, ClientSmoke.SmokeVariation);
         }
 
         [Fact]

@@ -33,6 +33,11 @@ namespace Evvavo.Types.SmokeVFX_7357f50967424ffaa89120f6de463a61
                 return;
             }
 
+            // The values synchronized at spawn raise no change events, so they are applied here.
+            _targetBehaviour.Lifetime = Lifetime.Value;
+            _targetBehaviour.EmissionRate = EmissionRate.Value;
+            _targetBehaviour.Color = Color.Value;
+            _targetBehaviour.SmokeVariation = SmokeType.Value;
             Lifetime.OnValueChanged += OnLifetimeChanged;
             EmissionRate.OnValueChanged += OnEmissionRateChanged;
             Color.OnValueChanged += OnColorValueChanged;
